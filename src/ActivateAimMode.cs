@@ -29,6 +29,7 @@ public class ActivateAimMode : MonoBehaviour
 			GameObject.FindGameObjectWithTag("playerMeshRender").GetComponent<SkinnedMeshRenderer> ().enabled =
 			false;
             aimer.SetActive(true);
+            collision.gameObject.GetComponent<PlayerState>().cps = PlayerState.CurrentPlayerState.Aiming;
             // Deactivating itself means the swap can only happen once until something reactivates
             // this object.
             this.gameObject.SetActive(false);

@@ -110,7 +110,7 @@ public class GameManagerScript : MonoBehaviour
 				phaseTwo_spawnOnceFlag = false;
 				spawnThePlayer ();
 				playerKingDeadFlag = false;
-				phaseSpawnPawnTimer = phaseTwoTimerValue;
+				phaseTwoTimerValue = phaseSpawnPawnTimer;
 				}
 
 			if ( phase == Phase.Pawns)

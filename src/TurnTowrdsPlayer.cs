@@ -1,7 +1,14 @@
 using UnityEngine;
 
-public class Stateable : MonoBehaviour
+/// <summary>
+/// Whether the player is aiming; ActivateAimMode sets Aiming and spearCamYdrop sets Default again.
+/// </summary>
+public class PlayerState : MonoBehaviour
 {
+    public enum CurrentPlayerState { Default, Aiming }
+
+    public CurrentPlayerState cps;
+
     void Start()
     {
 

@@ -17,12 +17,14 @@ public class spearCamYdrop : MonoBehaviour
         if (transform.position.y < -1)
         {
             GameObject.FindGameObjectWithTag("playerMeshRender").GetComponent<SkinnedMeshRenderer>().enabled = true;
+        GameObject.FindGameObjectWithTag("Player").GetComponent<PlayerState>().cps = PlayerState.CurrentPlayerState.Default;
             Destroy(gameObject);
         }
     }
     void OnCollisionEnter(Collision collision)
     {
         GameObject.FindGameObjectWithTag("playerMeshRender").GetComponent<SkinnedMeshRenderer>().enabled = true;
+        GameObject.FindGameObjectWithTag("Player").GetComponent<PlayerState>().cps = PlayerState.CurrentPlayerState.Default;
         Destroy(gameObject);
     }
 }

@@ -78,9 +78,8 @@ public class stocks : MonoBehaviour
                 timeHours++;
                 timeMinutes = 0;
             }
-            // Checked against 25, so after 24:59 the hour becomes 25 and resets to 0; hours shown
-            // run 0 to 24.
-            if (timeHours == 25)
+            // After 23:59 the hour becomes 24 and resets to 0; hours shown run 0 to 23.
+            if (timeHours == 24)
             {
 
                 dayI++;
