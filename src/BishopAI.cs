@@ -97,7 +97,7 @@ public class BishopAI : MonoBehaviour
                     }
                     else if (positiveOrNegative == 2)
                     {
-                        placeToMoveZ = -2 * outOfBoundsMoveIndex;
+                        placeToMoveZ = 2 * outOfBoundsMoveIndex;
                     }
                 }
                 else if (xOrZ == 2)
@@ -109,7 +109,7 @@ public class BishopAI : MonoBehaviour
                     }
                     else if (positiveOrNegative == 2)
                     {
-                        placeToMoveZ = -2 * outOfBoundsMoveIndex;
+                        placeToMoveZ = 2 * outOfBoundsMoveIndex;
                     }
                 }
                 if (breakout == 0)

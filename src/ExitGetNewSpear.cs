@@ -22,7 +22,7 @@ public class ExitGetNewSpear : MonoBehaviour {
 		// a fresh aim camera is spawned here.
 		if(fired == true && dist > 5f) {
 			sameSpear.SetActive(true);
-			Instantiate (newAimCam, this.gameObject.transform.position, this.gameObject.transform.rotation);
+			Instantiate (newAimCam, this.gameObject.transform.position, this.gameObject.transform.rotation).SetActive(true);
 			newAimCam.SetActive(false);
 		// Clearing fired ensures only one respawn per throw.
 		fired = false;

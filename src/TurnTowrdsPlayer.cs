@@ -45,7 +45,7 @@ public class TurnTowrdsPlayer : MonoBehaviour
             // positions give a zero look vector.
             v3PlayerPos.y = 0;
             v3EnemyPos.y = 0;
-            transform.rotation = Quaternion.LookRotation(v3PlayerPos - v3EnemyPos, Vector3.left);
+            transform.rotation = Quaternion.LookRotation(v3PlayerPos - v3EnemyPos, Vector3.up);
         }
     }
 }

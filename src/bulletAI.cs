@@ -9,8 +9,8 @@ public class bulletAI : MonoBehaviour
     {
         // Unparenting first keeps the spear from moving along with whatever launched it.
         gameObject.transform.parent = null;
-        // Adds to the existing velocity along world forward, not the spear's own facing.
-        GetComponent<Rigidbody>().velocity += Vector3.forward * 15f;
+        // Adds to the existing velocity along the spear's own facing.
+        GetComponent<Rigidbody>().velocity += transform.forward * 15f;
     }
 	
 	// Update is called once per frame

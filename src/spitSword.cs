@@ -34,9 +34,9 @@ public class spitSword : MonoBehaviour
         }
     }
 
-    void Update()
+    void FixedUpdate()
     {
-        // An impulse every frame, so the total push grows with frame rate.
+        // An impulse every physics step, so the push does not depend on the frame rate.
         GetComponent<Rigidbody>().AddForce(transform.forward * 0.5f, ForceMode.Impulse);
     }
 }

@@ -103,6 +103,7 @@ public class LevelTests : SceneTest
         turret.AddComponent<TurnTowrdsPlayer>().thePlayer = player;
         Run(1f / 60);
         AssertNear(new Vector3(0, 0, -1), turret.transform.forward);
+        AssertNear(Vector3.up, turret.transform.rotation * Vector3.up);
 
         Touch(aimMode, Make("Wall"));
         Assert.True(mesh.enabled);
@@ -117,7 +118,14 @@ public class LevelTests : SceneTest
         Run(2f / 60);
         Assert.Null(sword.transform.parent);
         AssertNear(new Vector3(1, 0, 0), sword.transform.forward);
-        AssertNear(new Vector3(1, 0, 0), sword.GetComponent<Rigidbody>().velocity);
+        // The push over a second is the same at 30 frames a second as at 60.
+        Rigidbody swordBody = sword.GetComponent<Rigidbody>();
+        float start = swordBody.velocity.x;
+        for (int frame = 0; frame < 30; frame++) EngineHost.Frame(1f / 30);
+        float atThirty = swordBody.velocity.x - start;
+        Run(1);
+        Assert.InRange(swordBody.velocity.x - start - atThirty, atThirty - .6f, atThirty + .6f);
+        AssertNear(new Vector3(1, 0, 0), swordBody.velocity.normalized);
         AssertNear(new Vector3(0, 0, -1), turret.transform.forward);
 
         GameObject spear = Make("Spear", "ThrownSpear");
@@ -155,6 +163,7 @@ public class LevelTests : SceneTest
         (exit.sameSpear, exit.newAimCam) = (held, Make("AimCam", "aimCam"));
         GameObject bullet = Make("Bullet");
         bullet.transform.parent = thrown.transform;
+        bullet.transform.rotation = Quaternion.Euler(new Vector3(0, 90, 0));
         bullet.AddComponent<Rigidbody>();
         bullet.AddComponent<bulletAI>();
         Run(1f / 60);
@@ -162,11 +171,14 @@ public class LevelTests : SceneTest
         Run(.1f);
         Assert.False(held.activeSelf);
         Assert.Null(bullet.transform.parent);
-        AssertNear(new Vector3(0, 0, 15), bullet.GetComponent<Rigidbody>().velocity);
+        AssertNear(new Vector3(15, 0, 0), bullet.GetComponent<Rigidbody>().velocity);
 
         thrown.transform.position = new Vector3(0, 0, 6);
         Run(.1f);
         Assert.Equal((true, false, 1), (held.activeSelf, exit.fired, GameObject.FindGameObjectsWithTag("aimCam").Length));
+        exit.fired = true;
+        Run(.1f);
+        Assert.Equal(2, GameObject.FindGameObjectsWithTag("aimCam").Length);
     }
 
     [Theory]

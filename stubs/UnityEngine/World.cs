@@ -12,7 +12,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<GameObject> destroyed = new List<GameObject>();
         internal static string activeScene = "Untitled", sceneToLoad;
-        internal static double time;
+        internal static double time, fixedTime;
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
         internal static void Add(GameObject gameObject)
@@ -107,6 +107,10 @@ namespace UnityEngine
                     script.started = true;
                     Call(script, "Start");
                 }
+            // FixedUpdate runs once for each whole physics step of 0.02 s that game time has passed.
+            for (; fixedTime + .02 <= time; fixedTime += .02)
+                foreach (MonoBehaviour script in scripts)
+                    if (script.started && script.enabled && script.gameObject.live) Call(script, "FixedUpdate");
             foreach (MonoBehaviour script in scripts)
                 if (script.started && script.enabled && script.gameObject.live) Call(script, "Update");
             foreach (MonoBehaviour script in scripts)
