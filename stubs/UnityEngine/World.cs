@@ -107,12 +107,14 @@ namespace UnityEngine
                     script.started = true;
                     Call(script, "Start");
                 }
-            // FixedUpdate runs once for each whole physics step of 0.02 s that game time has passed.
-            for (; fixedTime + .02 <= time; fixedTime += .02)
+            void CallStarted(string methodName)
+            {
                 foreach (MonoBehaviour script in scripts)
-                    if (script.started && script.enabled && script.gameObject.live) Call(script, "FixedUpdate");
-            foreach (MonoBehaviour script in scripts)
-                if (script.started && script.enabled && script.gameObject.live) Call(script, "Update");
+                    if (script.started && script.enabled && script.gameObject.live) Call(script, methodName);
+            }
+            // FixedUpdate runs once for each whole physics step of 0.02 s that game time has passed.
+            for (; fixedTime + .02 <= time; fixedTime += .02) CallStarted("FixedUpdate");
+            CallStarted("Update");
             foreach (MonoBehaviour script in scripts)
                 foreach (Invocation invocation in script.invocations.ToList())
                     while (script.gameObject.live && invocation.next <= time)
