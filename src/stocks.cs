@@ -83,26 +83,26 @@ public class stocks : MonoBehaviour
             {
 
                 dayI++;
-                // Modulo keeps the index in range; dayI reaches 8, the array length, only briefly
-                // before the reset below.
+                // Modulo keeps the index in range; dayI reaches days.Length only briefly before the
+                // reset below.
                 currentDay = days[dayI % days.Length];
                 timeHours = 0;
             }
-            if (dayI == 8)
+            if (dayI == days.Length)
             {
                 weekI++;
                 // Three weeks make a month and eight months a year, matching the array lengths.
                 currentWeek = weeks[weekI % weeks.Length];
                 dayI = 0;
             }
-            if (weekI == 3)
+            if (weekI == weeks.Length)
             {
                 monthI++;
                 currentMonth = months[monthI % months.Length];
                 weekI = 0;
             }
 
-            if (monthI == 8)
+            if (monthI == months.Length)
             {
                 year++;
                 monthI = 0;
