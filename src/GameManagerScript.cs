@@ -61,7 +61,7 @@ public class GameManagerScript : MonoBehaviour
 		CrayCam5.enabled = false;
 		// Only the prefab is instantiated here. Later phases find the spawned boss by its
 		// "BossMonster" tag rather than holding a reference to it.
-		Instantiate(boss, new Vector3 ( .77f, -11.50f, (float)7.12f), Quaternion.Euler(new Vector3(0, 180, 0)));
+		Instantiate(boss, new Vector3 ( .77f, -11.50f, 7.12f), Quaternion.Euler(new Vector3(0, 180, 0)));
 		// This counts down to the first random camera cut in phase five, three frames after that
 		// phase starts.
 		holdFrameCounter = 3;
