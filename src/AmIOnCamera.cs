@@ -58,7 +58,6 @@ public class AmIOnCamera : MonoBehaviour
         Vector3 screenPoint = Camera.main.WorldToViewportPoint(this.gameObject.transform.position);
         // Viewport x and y must lie strictly inside 0 to 1 and z must be positive; anything behind
         // the camera or on an edge counts as unseen.
-        bool onScreen = screenPoint.z > 0 && screenPoint.x > 0 && screenPoint.x < 1 && screenPoint.y > 0 && screenPoint.y < 1;
-        return onScreen;
+        return screenPoint.z > 0 && screenPoint.x > 0 && screenPoint.x < 1 && screenPoint.y > 0 && screenPoint.y < 1;
     }
 }

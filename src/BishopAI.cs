@@ -31,7 +31,6 @@ public class BishopAI : MonoBehaviour
     void Start()
     {
         rb = GetComponent<Rigidbody>();
-        AudioSource audio = GetComponent<AudioSource>();
         endPosFlagSet = false;
         MoveCounter = 0;
         rs = RookState.Spinning;

@@ -28,8 +28,7 @@ public class TriggerKillPlayer : MonoBehaviour
             print("you dead");
 
             // Needs an object tagged KillPlayerSoundTag with an AudioSource.
-            var KillPlayerSound = GameObject.FindGameObjectWithTag("KillPlayerSoundTag").GetComponent<AudioSource>();
-            KillPlayerSound.Play();
+            GameObject.FindGameObjectWithTag("KillPlayerSoundTag").GetComponent<AudioSource>().Play();
 
             // The corpse takes the player's scale before the player is hidden.
             deadPlayer.transform.localScale = other.transform.localScale;

@@ -37,9 +37,6 @@ public class djmass : MonoBehaviour
         cueMusictrack3PlayOnceFlag = false;
         cueMusictrackSneakyPlayOnceFlag = false;
         stopAllMusic = false;
-
-        AudioSource audio = this.GetComponent<AudioSource>();
-
     }
 
     // Update is called once per frame

@@ -29,7 +29,7 @@ public class slotLogic : MonoBehaviour
         // matched by name, not tag.
         if (count < 6 && collision.gameObject.name == "Player")
         {
-            GameObject playerTokenPlaced = Instantiate<GameObject>(playerToken, GameObject.Find("Connect4Apparatus/" + gameObject.name + "/" + gameObject.name + "-" + count).transform);
+            Instantiate(playerToken, GameObject.Find("Connect4Apparatus/" + gameObject.name + "/" + gameObject.name + "-" + count).transform);
             count++;
         }
     }
