@@ -141,7 +141,6 @@ public class GameManagerScript : MonoBehaviour
 
 			if ( phase == Phase.WhyWontYouJustFreakinDie)
 			{
-				{ } 
 			}
 			if (phase == Phase.ThrowPiecesTantrum) {
 
