@@ -73,7 +73,7 @@ public class BishopAI : MonoBehaviour
             // downward in steps of 2.
             int outOfBoundsMoveIndex = UnityEngine.Random.Range(1, 8);
 
-            int xOrZ = UnityEngine.Random.Range(1, 3);
+            int leftOrRight = UnityEngine.Random.Range(1, 3);
             int positiveOrNegative = UnityEngine.Random.Range(1, 3);
             int placeToMoveX = 8;
             int placeToMoveZ = 8;
@@ -87,7 +87,7 @@ public class BishopAI : MonoBehaviour
             {
                 breakout--;
                 outOfBoundsMoveIndex--;
-                if (xOrZ == 1)
+                if (leftOrRight == 1)
                 {
                     placeToMoveX = -2 * outOfBoundsMoveIndex;
                     if (positiveOrNegative == 1)
@@ -99,7 +99,7 @@ public class BishopAI : MonoBehaviour
                         placeToMoveZ = 2 * outOfBoundsMoveIndex;
                     }
                 }
-                else if (xOrZ == 2)
+                else if (leftOrRight == 2)
                 {
                     placeToMoveX = 2 * outOfBoundsMoveIndex;
                     if (positiveOrNegative == 1)
